@@ -1,0 +1,119 @@
+using UnityEngine;
+using AudienceNetwork;
+
+public class AdsFBInterstitialController : MonoBehaviour {
+
+    public static AdsFBInterstitialController instance;
+
+    private InterstitialAd interstitialAd;
+
+    public bool isLoaded { get; set; }
+
+    void Awake()
+    {
+        instance = this;
+        DontDestroyOnLoad(instance);
+    }
+    
+	// Use this for initialization
+	void Start () 
+    {
+        isLoaded = false;
+        if(Elnovexlocal.Ads_purchase) return;
+        LoadInterstitial();
+	}
+    
+    public void LoadInterstitial()
+    {
+    }
+    
+    bool check1 = false, check2 = false;
+    string interID = string.Empty;
+    /// <summary>
+    /// Picks the ad unit from the retry flags: neither set gives the custom ID, only check1 the
+    /// plain ID, both set the catch-all ID.
+    /// </summary>
+    void get_FBInterid()
+    {
+        if (!check1)
+        {
+            interID = (PelderixAdSdk.AdIDs.FBInter_CustomID);
+
+        } else if (!check2)
+        {
+            interID = (PelderixAdSdk.AdIDs.FBInterID);
+        }
+        else
+        {
+            interID = (PelderixAdSdk.AdIDs.FBInter_AllID);
+        }
+    }
+    public void loadinterstitial()
+    {
+        interstitialAd = new InterstitialAd(interID);
+        interstitialAd.Register(gameObject);
+        interstitialAd.InterstitialAdDidLoad = fb;
+        interstitialAd.InterstitialAdDidFailWithError = fc;
+        interstitialAd.InterstitialAdWillLogImpression = fd;
+        interstitialAd.InterstitialAdDidClick = fe;
+        interstitialAd.LoadAd();
+    }
+
+    public void ShowInterstitial()
+    {
+    }
+
+    /// <summary>
+    /// Releases the native ad object when this object, which persists across scenes, is torn down.
+    /// </summary>
+    void OnDestroy()
+    {
+        if (interstitialAd != null)
+        {
+            interstitialAd.Dispose();
+        }
+        Debug.Log("InterstitialAdTest was destroyed!");
+    }
+
+    /// <summary>
+    /// A successful load clears both flags so the next cycle starts again from the first unit.
+    /// </summary>
+    void fb()
+    {
+        Debug.Log("Interstitial ad loaded.");
+        isLoaded = true;
+        check1 = false;
+        check2 = false;
+    }
+
+    /// <summary>
+    /// Each failure sets the next flag and reloads, so one cycle tries at most three times; after
+    /// the third failure nothing reloads.
+    /// </summary>
+    void fc(string error)
+    {
+        isLoaded = false;
+        Debug.Log("Interstitial ad failed to load with error:-" + interID + "-:" + error);
+        if (!check1)
+        {
+            check1 = true;
+            loadinterstitial();
+
+        } else if (!check2)
+        {
+            check2 = true;
+            loadinterstitial();
+        }
+    }
+
+    static void fd()
+    {
+        Debug.Log("Interstitial ad logged impression.");
+    }
+
+    static void fe()
+    {
+        Debug.Log("Interstitial ad clicked.");
+    }
+
+}

@@ -1,0 +1,131 @@
+using UnityEngine;
+using AudienceNetwork;
+
+
+public class AdsFB_RewardVideoController : MonoBehaviour {
+
+    public static AdsFB_RewardVideoController instance;
+    
+    private RewardedVideoAd rewardedVideoAd;
+
+    public bool isLoaded { get; set; }
+
+    bool check1 = false, check2 = false;
+    string interID = string.Empty;
+
+    void Awake()
+    {
+        instance = this;
+        DontDestroyOnLoad(instance);
+    }
+
+    /// <summary>
+    /// Unlike the other ad controllers, Start does not check the ad purchase, so rewarded videos
+    /// keep loading after one.
+    /// </summary>
+    void Start()
+    {
+        isLoaded = false;
+        LoadRewardedVideo();
+    }
+
+    public void LoadRewardedVideo()
+    {
+    }
+
+    private void loadrewardedvideo()
+    {
+        rewardedVideoAd = new RewardedVideoAd(interID);
+        rewardedVideoAd.Register(gameObject);
+        rewardedVideoAd.RewardedVideoAdDidLoad = fr;
+        rewardedVideoAd.RewardedVideoAdDidFailWithError = fs;
+        rewardedVideoAd.RewardedVideoAdWillLogImpression = ft;
+        rewardedVideoAd.RewardedVideoAdDidClick = fu;
+        rewardedVideoAd.RewardedVideoAdComplete = fv;
+        rewardedVideoAd.RewardedVideoAdDidClose = fw;
+        rewardedVideoAd.LoadAd();
+    }
+
+    /// <summary>
+    /// Uses the same flag-to-unit mapping as the interstitial: custom ID first, then the plain ID,
+    /// then the catch-all ID.
+    /// </summary>
+    void get_FBVideoid()
+    {
+        if (!check1)
+        {
+            interID = (PelderixAdSdk.AdIDs.FBVideoID_Custom);
+
+        } else if (!check2)
+        {
+            interID = (PelderixAdSdk.AdIDs.FBVideoID);
+        }
+        else
+        {
+            interID = (PelderixAdSdk.AdIDs.FBVideoID_All);
+        }
+    }
+
+    public void ShowRewardedVideo()
+    {
+    }
+
+    void OnDestroy()
+    {
+        if (rewardedVideoAd != null)
+        {
+            rewardedVideoAd.Dispose();
+        }
+    }
+    
+    void fr()
+    {
+        Debug.Log("RewardedVideo ad loaded.");
+        isLoaded = true;
+    }
+
+    /// <summary>
+    /// Retries at most twice over the object's lifetime, since the check flags are only ever set
+    /// and never cleared.
+    /// </summary>
+    void fs(string error)
+    {
+        Debug.Log("RewardedVideo ad failed to load with error: " + error);
+        isLoaded = false;
+        if (!check1)
+        {
+            check1 = true;
+            loadrewardedvideo();
+            
+        } else if (!check2)
+        {
+            check2 = true;
+            loadrewardedvideo();
+        }
+    }
+
+    static void ft()
+    {
+        Debug.Log("RewardedVideo ad logged impression.");
+    }
+
+    static void fu()
+    {
+        Debug.Log("RewardedVideo ad clicked.");
+    }
+
+    /// <summary>
+    /// The reward is granted on completion, not on close, so closing early gives nothing.
+    /// </summary>
+    static void fv()
+    {
+        AdsMainManagerController.instance.give_Reward();
+        Debug.Log("RewardedVideo ad complete");
+    }
+
+    static void fw()
+    {
+		Debug.Log ("RewardedVideo ad Close");
+    }
+
+}
