@@ -58,6 +58,7 @@ public class AdsChartboostController : MonoBehaviour {
 
     public void showinstertitial()
     {
+        Chartboost.showInterstitial(CBLocation.Default);
     }
     
     public void cacherewardedvideo(){
@@ -69,6 +70,7 @@ public class AdsChartboostController : MonoBehaviour {
     
     public void showrewardedvideo()
     {
+        Chartboost.showRewardedVideo(CBLocation.Default);
     }
 
     public bool is_Chartboost_interestAvailable()

@@ -25,6 +25,7 @@ public class AdsFBInterstitialController : MonoBehaviour {
     
     public void LoadInterstitial()
     {
+        loadinterstitial();
     }
     
     bool check1 = false, check2 = false;
@@ -50,6 +51,7 @@ public class AdsFBInterstitialController : MonoBehaviour {
     }
     public void loadinterstitial()
     {
+        get_FBInterid();
         interstitialAd = new InterstitialAd(interID);
         interstitialAd.Register(gameObject);
         interstitialAd.InterstitialAdDidLoad = fb;
@@ -61,6 +63,12 @@ public class AdsFBInterstitialController : MonoBehaviour {
 
     public void ShowInterstitial()
     {
+        if (isLoaded)
+        {
+            isLoaded = false;
+            interstitialAd.Show();
+            LoadInterstitial();
+        }
     }
 
     /// <summary>

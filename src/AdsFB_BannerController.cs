@@ -40,6 +40,7 @@ public class AdsFB_BannerController : MonoBehaviour {
     
     public void loadbanner()
     {
+        LoadBanner();
     }
     
     public void showBanner() {
@@ -50,6 +51,7 @@ public class AdsFB_BannerController : MonoBehaviour {
             double position = ((Screen.height / 2) - (adView.Height / 2));
             adView.Show(position);
             adView.Y = Screen.height/2 - adView.Height/2;   
+            is_fb_bannershow = true;
         }
         else
         {

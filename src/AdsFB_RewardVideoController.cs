@@ -31,10 +31,12 @@ public class AdsFB_RewardVideoController : MonoBehaviour {
 
     public void LoadRewardedVideo()
     {
+        loadrewardedvideo();
     }
 
     private void loadrewardedvideo()
     {
+        get_FBVideoid();
         rewardedVideoAd = new RewardedVideoAd(interID);
         rewardedVideoAd.Register(gameObject);
         rewardedVideoAd.RewardedVideoAdDidLoad = fr;
@@ -68,6 +70,12 @@ public class AdsFB_RewardVideoController : MonoBehaviour {
 
     public void ShowRewardedVideo()
     {
+        if (isLoaded)
+        {
+            // Cleared first: the reward reloads at once.
+            isLoaded = false;
+            rewardedVideoAd.Show();
+        }
     }
 
     void OnDestroy()
@@ -82,11 +90,13 @@ public class AdsFB_RewardVideoController : MonoBehaviour {
     {
         Debug.Log("RewardedVideo ad loaded.");
         isLoaded = true;
+        check1 = false;
+        check2 = false;
     }
 
     /// <summary>
-    /// Retries at most twice over the object's lifetime, since the check flags are only ever set
-    /// and never cleared.
+    /// Each failure sets the next flag and reloads, so one cycle tries at most three times; a
+    /// successful load clears the flags.
     /// </summary>
     void fs(string error)
     {

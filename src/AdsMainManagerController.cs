@@ -27,76 +27,126 @@ public class AdsMainManagerController : MonoBehaviour {
   
 	bool show_ADnetworks(string adnetwork_Name)
     {
+        switch (adnetwork_Name)
+        {
+            case "admob": return show_netowrkAdmob();
+            case "facebook": return show_netowrkFB();
+            case "unity": return show_netowrkUnityAd();
+            case "chartboost": return show_netowrkChartboostAd();
+        }
         return false;
     }
     
 	bool show_VideoNetworks(string adnetwork_Name)
     {
+        switch (adnetwork_Name)
+        {
+            case "admob": return show_netowrk_video_Admob();
+            case "facebook": return show_netowrk_video_FB();
+            case "unity": return show_netowrk_video_UnityAd();
+            case "chartboost": return show_netowrk_video_Chartboost();
+            case "mopub": return show_netowrk_video_Mopub();
+        }
         return false;
     }
 
     bool show_bannerNetworks(string adnetwork_Name)
     {
+        switch (adnetwork_Name)
+        {
+            case "admob": return show_netowrk_banner_Admob();
+            case "facebook": return show_netowrk_banner_FB();
+            case "mopub": return show_netowrk_banner_Mopub();
+        }
         return false;
     }
 	
 	bool show_netowrkAdmob()
     {
-        return false;
+        return AdsManagerMainMenu.instance.show_interstitial();
     }
     
     bool show_netowrk_video_Admob()
     {
-        return false;
+        return AdsManagerMainMenu.instance.show_rewardvideo();
     }
 
     bool show_netowrk_banner_Admob()
     {
-        return false;
+        return AdsManagerMainMenu.instance.show_banner();
     }
     
 	bool show_netowrk_banner_Mopub()
     {
-        return false;
+        return MoPubAds.showBanner(MoPubAds._bannerAdUnitId);
     }
 
 	bool show_netowrk_video_Mopub()
     {
-        return false;
+        if (!AdsMopubEventController.instance.isAvailable_VideoAd)
+            return false;
+        MoPubAds.showRewardVideo(MoPubAds._interstitialOnVideo);
+        return true;
     }
 
     bool show_netowrk_banner_FB()
     {
-        return false;
+        if (!is_facebookbaner)
+            return false;
+        AdsFB_BannerController.instance.showBanner();
+        return true;
     }
     
     bool show_netowrkFB()
     {
-        return false;
+        if (!AdsFBInterstitialController.instance.isLoaded)
+            return false;
+        AdsFBInterstitialController.instance.ShowInterstitial();
+        return true;
     }
 
     bool show_netowrk_video_FB()
     {
-        return false;
+        if (!AdsFB_RewardVideoController.instance.isLoaded)
+            return false;
+        AdsFB_RewardVideoController.instance.ShowRewardedVideo();
+        return true;
     }
 
     bool show_netowrkUnityAd()
     {
-        return false;
+        return AdsUnityAdsController.instance.show_interstitial();
     }
 
     bool show_netowrk_video_UnityAd()
     {
-        return false;
+        return AdsUnityAdsController.instance.show_rewardvideo();
     }
 
     bool show_netowrkChartboostAd()
     {
-        return false;
+        if (!AdsChartboostController.instance.is_Chartboost_interestAvailable())
+            return false;
+        AdsChartboostController.instance.showinstertitial();
+        return true;
     }
 
     bool show_netowrk_video_Chartboost()
     {
+        if (!AdsChartboostController.instance.is_Chartboost_VideoAvailable())
+            return false;
+        AdsChartboostController.instance.showrewardedvideo();
+        return true;
+    }
+
+    // Walks the placement's order and stops at the first network that shows an ad.
+    bool show_inorder(int mp_id, Func<string, bool> show_network)
+    {
+        for (count_Network = 1; count_Network <= total_AdNetwork; count_Network++)
+        {
+            if (show_network(get_adnetworkname(mp_id, count_Network)))
+                return true;
+        }
         return false;
     }
 
@@ -156,12 +206,13 @@ public class AdsMainManagerController : MonoBehaviour {
 
     public void Load_Banner_Ad()
     {
-       
+        if(Elnovexlocal.Ads_purchase || show_inorder(5, show_bannerNetworks)) return;
+        Load_Buitin_Banner();
     }
     
     void Load_Buitin_Banner()
     {
-      
+        show_netowrk_banner_Mopub();
     }
 
     public void hide_Banner()
@@ -186,17 +237,23 @@ public class AdsMainManagerController : MonoBehaviour {
     
     public void Load_Instertitial_Selection_Ad(string adUnit)
     {
-       
+        Load_Instertitial(1, adUnit);
     }
     
     public void Load_Instertitial_GP_Ad(string adUnit)
     {
-
+        Load_Instertitial(2, adUnit);
     }
 
     public void Load_Instertitial_Exit_Ad(string adUnit)
     {
+        Load_Instertitial(3, adUnit);
+    }
 
+    void Load_Instertitial(int mp_id, string adUnit)
+    {
+        if(Elnovexlocal.Ads_purchase || show_inorder(mp_id, show_ADnetworks)) return;
+        Load_BuitinInstertitial(adUnit);
     }
     
     public bool Load_BuitinInstertitial(string adUnitId) {
@@ -205,11 +262,14 @@ public class AdsMainManagerController : MonoBehaviour {
     
     public void Load_BuitinInstertitial_real(string adUnit)
     {        
+        if(Elnovexlocal.Ads_purchase) return;
+        Load_BuitinInstertitial(adUnit);
     }
 
     void Load_RewardedVideoAd()
     {
-      
+        if (!show_inorder(4, show_VideoNetworks))
+            Load_BuiltinVideo();
     }
 
     void Request_RewardedVideoAd()
@@ -241,12 +301,12 @@ public class AdsMainManagerController : MonoBehaviour {
     
     public void loadReward_VideoAd()
     {
-
+        Load_RewardedVideoAd();
     }
 
     void Load_BuiltinVideo()
     {
-       
+        show_netowrk_video_Mopub();
     }
 
     public void give_Reward()

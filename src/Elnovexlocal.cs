@@ -1,0 +1,3 @@
+public static class Elnovexlocal {
+    public static bool Ads_purchase = false;
+}

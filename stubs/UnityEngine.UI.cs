@@ -1,0 +1,2 @@
+// Stand-in for Unity's UI namespace, which the Chartboost script imports.
+namespace UnityEngine.UI { }
