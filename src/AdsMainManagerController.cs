@@ -139,7 +139,6 @@ public class AdsMainManagerController : MonoBehaviour {
         return true;
     }
 
-    // Walks the placement's order and stops at the first network that shows an ad.
     bool show_inorder(int mp_id, Func<string, bool> show_network)
     {
         for (count_Network = 1; count_Network <= total_AdNetwork; count_Network++)

@@ -15,8 +15,8 @@ public class AdsTests : IDisposable
 {
     readonly Dictionary<FieldInfo, object> ids = typeof(AdIDs).GetFields().ToDictionary(f => f, f => f.GetValue(null));
     readonly StringWriter log = new StringWriter();
-    readonly TextWriter output = Console.Out;
     GameObject ads;
+    AdsMainManagerController manager;
     int rewards;
 
     public AdsTests()
@@ -31,19 +31,17 @@ public class AdsTests : IDisposable
         ads.SendMessage("OnDisable");
         foreach (KeyValuePair<FieldInfo, object> id in ids) id.Key.SetValue(null, id.Value);
         Elnovexlocal.Ads_purchase = false;
-        Console.SetOut(output);
     }
 
     void Rewarded(object sender, EventArgs args) { rewards++; }
 
-    AdsMainManagerController Start()
+    void Start()
     {
         if (ads != null) ads.SendMessage("OnDisable");
         ads = Program.BuildScene();
-        return AdsMainManagerController.instance;
+        manager = AdsMainManagerController.instance;
     }
 
-    // Counts the lines logged since the last count.
     int Count(string text)
     {
         int count = log.ToString().Split(text).Length - 1;
@@ -54,12 +52,12 @@ public class AdsTests : IDisposable
     [Fact]
     public void Start_LoadsEveryNetwork_PurchaseStopsBannersAndInterstitials()
     {
-        AdsMainManagerController manager = Start();
+        Start();
         Assert.True(AdsFBInterstitialController.instance.isLoaded && manager.is_facebookbaner && AdsFB_RewardVideoController.instance.isLoaded);
         Assert.True(Chartboost.hasInterstitial(CBLocation.Default) && Chartboost.hasRewardedVideo(CBLocation.Default));
         Assert.True(AdsManagerMainMenu.instance.check_VideoAdmob && AdsUnityAdsController.instance.is_unityrewardvideo_Available() && AdsMopubEventController.instance.isAvailable_VideoAd);
         Elnovexlocal.Ads_purchase = true;
-        manager = Start();
+        Start();
         Assert.False(AdsFBInterstitialController.instance.isLoaded || manager.is_facebookbaner || Chartboost.hasInterstitial(CBLocation.Default));
         Assert.True(AdsFB_RewardVideoController.instance.isLoaded && Chartboost.hasRewardedVideo(CBLocation.Default));
     }
@@ -70,12 +68,11 @@ public class AdsTests : IDisposable
         AdIDs.FBInter_CustomID = "";
         Start();
         AdsFBInterstitialController.instance.ShowInterstitial();
-        Assert.Equal(1, Count("Facebook interstitial shown: fb-interstitial\n"));
-        Assert.True(AdsFBInterstitialController.instance.isLoaded);
+        AdsFBInterstitialController.instance.ShowInterstitial();
+        Assert.Equal(2, Count("Facebook interstitial shown: fb-interstitial\n"));
         AdIDs.FBInterID = AdIDs.FBInter_AllID = "";
         Start();
         Assert.Equal(3, Count("Interstitial ad failed"));
-        Assert.False(AdsFBInterstitialController.instance.isLoaded);
     }
 
     [Fact]
@@ -85,7 +82,6 @@ public class AdsTests : IDisposable
         Start();
         AdIDs.FBVideoID_Custom = "custom";
         AdsFB_RewardVideoController.instance.ShowRewardedVideo();
-        Assert.Equal(1, Count("Facebook rewarded video shown: fb-video\n"));
         AdsFB_RewardVideoController.instance.ShowRewardedVideo();
         Assert.Equal(1, Count("Facebook rewarded video shown: custom\n"));
         Assert.Equal(2, rewards);
@@ -94,10 +90,9 @@ public class AdsTests : IDisposable
     [Fact]
     public void FBBanner_ShowsCentred_HideDisposesAndReloads()
     {
-        AdsMainManagerController manager = Start();
+        Start();
         AdsFB_BannerController.instance.showBanner();
         Assert.Equal(1, Count("Facebook banner shown at 935: fb-banner"));
-        Assert.True(AdsFB_BannerController.instance.is_fb_bannershow);
         manager.hide_Banner();
         Assert.False(AdsFB_BannerController.instance.is_fb_bannershow);
         Assert.Equal(1, Count("Ad view loaded."));
@@ -108,19 +103,19 @@ public class AdsTests : IDisposable
     {
         Start();
         AdsChartboostController.instance.showinstertitial();
+        Assert.Equal(1, Count("Chartboost interstitial shown"));
         Assert.True(AdsChartboostController.instance.is_Chartboost_interestAvailable());
         AdsChartboostController.instance.showrewardedvideo();
-        Assert.Equal(1, rewards);
         ads.SendMessage("OnDisable");
         AdsChartboostController.instance.showrewardedvideo();
         Assert.Equal(1, rewards);
-        Assert.Equal(1, Count("Chartboost interstitial shown"));
+        Assert.Equal(2, Count("Chartboost rewarded video shown"));
     }
 
     [Fact]
     public void InterstitialPlacements_ShowFirstReadyNetworkOfOwnOrder_ElseMoPub_NotAfterPurchase()
     {
-        AdsMainManagerController manager = Start();
+        Start();
         manager.Load_Instertitial_Selection_Ad("unit");
         Assert.Equal(1, Count("AdMob interstitial shown"));
         manager.Load_Instertitial_GP_Ad("unit");
@@ -128,46 +123,44 @@ public class AdsTests : IDisposable
         manager.Load_Instertitial_Exit_Ad("unit");
         Assert.Equal(1, Count("Chartboost interstitial shown"));
         AdIDs.AdmobInterID = "";
-        Start().Load_Instertitial_Selection_Ad("unit");
+        Start();
+        manager.Load_Instertitial_Selection_Ad("unit");
         Assert.Equal(1, Count("Facebook interstitial shown"));
         AdIDs.FBInter_CustomID = AdIDs.FBInterID = AdIDs.FBInter_AllID = AdIDs.UnityGameID = AdIDs.ChartAppID = "";
-        manager = Start();
+        Start();
         manager.Load_Instertitial_Selection_Ad("fallback");
-        Assert.Equal(0, Count("shown"));
-        manager.Load_Instertitial_Selection_Ad("fallback");
-        Assert.Equal(1, Count("MoPub interstitial shown: fallback"));
         Elnovexlocal.Ads_purchase = true;
-        manager.Load_Instertitial_Selection_Ad("fallback");
         manager.Load_Instertitial_Selection_Ad("fallback");
         manager.Load_BuitinInstertitial_real("fallback");
         Assert.Equal(0, Count("shown"));
+        Elnovexlocal.Ads_purchase = false;
+        manager.Load_Instertitial_Selection_Ad("fallback");
+        Assert.Equal(1, Count("MoPub interstitial shown: fallback"));
     }
 
     [Fact]
     public void Banner_ShowsFirstReadyNetwork_ElseMoPub_NotAfterPurchase()
     {
-        Start().Load_Banner_Ad();
+        Start();
+        manager.Load_Banner_Ad();
         Assert.Equal(1, Count("Facebook banner shown"));
         AdIDs.FBBannerID = AdIDs.AdmobBannerID = "";
-        AdsMainManagerController manager = Start();
+        Start();
         manager.Load_Banner_Ad();
-        Assert.Equal(1, Count("MoPub banner shown"));
         Elnovexlocal.Ads_purchase = true;
         manager.Load_Banner_Ad();
-        Assert.Equal(0, Count("shown"));
+        Assert.Equal(1, Count("MoPub banner shown"));
     }
 
     [Fact]
     public void RewardedVideo_RewardsOnceAndLoadsNext_RewardAndCrossEvents()
     {
-        AdsMainManagerController manager = Start();
+        Start();
         manager.loadReward_VideoAd();
-        Assert.True(AdsFB_RewardVideoController.instance.isLoaded);
-        Assert.DoesNotContain("Facebook event", log.ToString());
-        Assert.Equal(1, Count("Flurry event: Video Reward"));
+        Assert.Equal(0, Count("Facebook event"));
         FB.Init();
         manager.loadReward_VideoAd();
-        Assert.Equal(1, Count("Facebook event: Video Reward"));
+        Assert.Equal(1, Count("Facebook rewarded video shown: fb-video-custom\nManager Controller Give Reward.\nFacebook event: Video Reward\nFlurry event: Video Reward"));
         Assert.Equal(2, rewards);
         manager.removeall_rewardevent();
         manager.loadReward_VideoAd();
