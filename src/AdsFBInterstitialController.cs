@@ -105,11 +105,13 @@ public class AdsFBInterstitialController : MonoBehaviour {
         if (!check1)
         {
             check1 = true;
+            interstitialAd.Dispose();
             loadinterstitial();
 
         } else if (!check2)
         {
             check2 = true;
+            interstitialAd.Dispose();
             loadinterstitial();
         }
     }

@@ -67,6 +67,7 @@ public class AdsFB_BannerController : MonoBehaviour {
             is_fb_bannershow = false;
             AdsMainManagerController.instance.is_facebookbaner = false;
             adView.Dispose();
+            adView = null;
         }
     }
     

@@ -105,11 +105,13 @@ public class AdsFB_RewardVideoController : MonoBehaviour {
         if (!check1)
         {
             check1 = true;
+            rewardedVideoAd.Dispose();
             loadrewardedvideo();
             
         } else if (!check2)
         {
             check2 = true;
+            rewardedVideoAd.Dispose();
             loadrewardedvideo();
         }
     }
