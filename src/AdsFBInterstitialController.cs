@@ -54,10 +54,10 @@ public class AdsFBInterstitialController : MonoBehaviour {
         get_FBInterid();
         interstitialAd = new InterstitialAd(interID);
         interstitialAd.Register(gameObject);
-        interstitialAd.InterstitialAdDidLoad = fb;
-        interstitialAd.InterstitialAdDidFailWithError = fc;
-        interstitialAd.InterstitialAdWillLogImpression = fd;
-        interstitialAd.InterstitialAdDidClick = fe;
+        interstitialAd.InterstitialAdDidLoad = interstitialAdDidLoad;
+        interstitialAd.InterstitialAdDidFailWithError = interstitialAdDidFailWithError;
+        interstitialAd.InterstitialAdWillLogImpression = interstitialAdWillLogImpression;
+        interstitialAd.InterstitialAdDidClick = interstitialAdDidClick;
         interstitialAd.LoadAd();
     }
 
@@ -86,7 +86,7 @@ public class AdsFBInterstitialController : MonoBehaviour {
     /// <summary>
     /// A successful load clears both flags so the next cycle starts again from the first unit.
     /// </summary>
-    void fb()
+    void interstitialAdDidLoad()
     {
         Debug.Log("Interstitial ad loaded.");
         isLoaded = true;
@@ -98,7 +98,7 @@ public class AdsFBInterstitialController : MonoBehaviour {
     /// Each failure sets the next flag and reloads, so one cycle tries at most three times; after
     /// the third failure nothing reloads.
     /// </summary>
-    void fc(string error)
+    void interstitialAdDidFailWithError(string error)
     {
         isLoaded = false;
         Debug.Log("Interstitial ad failed to load with error:-" + interID + "-:" + error);
@@ -116,12 +116,12 @@ public class AdsFBInterstitialController : MonoBehaviour {
         }
     }
 
-    static void fd()
+    static void interstitialAdWillLogImpression()
     {
         Debug.Log("Interstitial ad logged impression.");
     }
 
-    static void fe()
+    static void interstitialAdDidClick()
     {
         Debug.Log("Interstitial ad clicked.");
     }

@@ -29,11 +29,11 @@ public class AdsFB_BannerController : MonoBehaviour {
         adView = new AdView(PelderixAdSdk.AdIDs.FBBannerID, AdSize.BANNER_HEIGHT_50);
         AdsMainManagerController.instance.is_facebookbaner = false;
         adView.Register(gameObject);
-        adView.AdViewDidLoad = fj;
+        adView.AdViewDidLoad = adViewDidLoad;
 
-        adView.AdViewDidFailWithError = fk;
-        adView.AdViewWillLogImpression = fl;
-        adView.AdViewDidClick = fm;
+        adView.AdViewDidFailWithError = adViewDidFailWithError;
+        adView.AdViewWillLogImpression = adViewWillLogImpression;
+        adView.AdViewDidClick = adViewDidClick;
 
         adView.LoadAd();
     }
@@ -71,24 +71,24 @@ public class AdsFB_BannerController : MonoBehaviour {
         }
     }
     
-    static void fj()
+    static void adViewDidLoad()
     {
         Debug.Log("Ad view loaded.");
         AdsMainManagerController.instance.is_facebookbaner = true;
     }
 
-    static void fk(string error)
+    static void adViewDidFailWithError(string error)
     {
         AdsMainManagerController.instance.is_facebookbaner = false;
         Debug.Log("Ad view failed to load with error: " + error);
     }
 
-    static void fl()
+    static void adViewWillLogImpression()
     {
         Debug.Log("Ad view logged impression.");
     }
 
-    static void fm()
+    static void adViewDidClick()
     {
         Debug.Log("Ad view clicked.");
     }

@@ -39,12 +39,12 @@ public class AdsFB_RewardVideoController : MonoBehaviour {
         get_FBVideoid();
         rewardedVideoAd = new RewardedVideoAd(interID);
         rewardedVideoAd.Register(gameObject);
-        rewardedVideoAd.RewardedVideoAdDidLoad = fr;
-        rewardedVideoAd.RewardedVideoAdDidFailWithError = fs;
-        rewardedVideoAd.RewardedVideoAdWillLogImpression = ft;
-        rewardedVideoAd.RewardedVideoAdDidClick = fu;
-        rewardedVideoAd.RewardedVideoAdComplete = fv;
-        rewardedVideoAd.RewardedVideoAdDidClose = fw;
+        rewardedVideoAd.RewardedVideoAdDidLoad = rewardedVideoAdDidLoad;
+        rewardedVideoAd.RewardedVideoAdDidFailWithError = rewardedVideoAdDidFailWithError;
+        rewardedVideoAd.RewardedVideoAdWillLogImpression = rewardedVideoAdWillLogImpression;
+        rewardedVideoAd.RewardedVideoAdDidClick = rewardedVideoAdDidClick;
+        rewardedVideoAd.RewardedVideoAdComplete = rewardedVideoAdComplete;
+        rewardedVideoAd.RewardedVideoAdDidClose = rewardedVideoAdDidClose;
         rewardedVideoAd.LoadAd();
     }
 
@@ -86,7 +86,7 @@ public class AdsFB_RewardVideoController : MonoBehaviour {
         }
     }
     
-    void fr()
+    void rewardedVideoAdDidLoad()
     {
         Debug.Log("RewardedVideo ad loaded.");
         isLoaded = true;
@@ -98,7 +98,7 @@ public class AdsFB_RewardVideoController : MonoBehaviour {
     /// Each failure sets the next flag and reloads, so one cycle tries at most three times; a
     /// successful load clears the flags.
     /// </summary>
-    void fs(string error)
+    void rewardedVideoAdDidFailWithError(string error)
     {
         Debug.Log("RewardedVideo ad failed to load with error: " + error);
         isLoaded = false;
@@ -116,12 +116,12 @@ public class AdsFB_RewardVideoController : MonoBehaviour {
         }
     }
 
-    static void ft()
+    static void rewardedVideoAdWillLogImpression()
     {
         Debug.Log("RewardedVideo ad logged impression.");
     }
 
-    static void fu()
+    static void rewardedVideoAdDidClick()
     {
         Debug.Log("RewardedVideo ad clicked.");
     }
@@ -129,13 +129,13 @@ public class AdsFB_RewardVideoController : MonoBehaviour {
     /// <summary>
     /// The reward is granted on completion, not on close, so closing early gives nothing.
     /// </summary>
-    static void fv()
+    static void rewardedVideoAdComplete()
     {
         AdsMainManagerController.instance.give_Reward();
         Debug.Log("RewardedVideo ad complete");
     }
 
-    static void fw()
+    static void rewardedVideoAdDidClose()
     {
 		Debug.Log ("RewardedVideo ad Close");
     }
