@@ -38,15 +38,15 @@ public class AdsFBInterstitialController : MonoBehaviour {
     {
         if (!check1)
         {
-            interID = (PelderixAdSdk.AdIDs.FBInter_CustomID);
+            interID = PelderixAdSdk.AdIDs.FBInter_CustomID;
 
         } else if (!check2)
         {
-            interID = (PelderixAdSdk.AdIDs.FBInterID);
+            interID = PelderixAdSdk.AdIDs.FBInterID;
         }
         else
         {
-            interID = (PelderixAdSdk.AdIDs.FBInter_AllID);
+            interID = PelderixAdSdk.AdIDs.FBInter_AllID;
         }
     }
     public void loadinterstitial()

@@ -11,7 +11,7 @@ public class AdsFB_RewardVideoController : MonoBehaviour {
     public bool isLoaded { get; set; }
 
     bool check1 = false, check2 = false;
-    string interID = string.Empty;
+    string videoID = string.Empty;
 
     void Awake()
     {
@@ -37,7 +37,7 @@ public class AdsFB_RewardVideoController : MonoBehaviour {
     private void loadrewardedvideo()
     {
         get_FBVideoid();
-        rewardedVideoAd = new RewardedVideoAd(interID);
+        rewardedVideoAd = new RewardedVideoAd(videoID);
         rewardedVideoAd.Register(gameObject);
         rewardedVideoAd.RewardedVideoAdDidLoad = rewardedVideoAdDidLoad;
         rewardedVideoAd.RewardedVideoAdDidFailWithError = rewardedVideoAdDidFailWithError;
@@ -56,15 +56,15 @@ public class AdsFB_RewardVideoController : MonoBehaviour {
     {
         if (!check1)
         {
-            interID = (PelderixAdSdk.AdIDs.FBVideoID_Custom);
+            videoID = PelderixAdSdk.AdIDs.FBVideoID_Custom;
 
         } else if (!check2)
         {
-            interID = (PelderixAdSdk.AdIDs.FBVideoID);
+            videoID = PelderixAdSdk.AdIDs.FBVideoID;
         }
         else
         {
-            interID = (PelderixAdSdk.AdIDs.FBVideoID_All);
+            videoID = PelderixAdSdk.AdIDs.FBVideoID_All;
         }
     }
 
