@@ -48,8 +48,7 @@ public class AdsFB_BannerController : MonoBehaviour {
         {
             // Centres the banner vertically, e.g. a 1920-high screen and a 50-high banner give 960
             // - 25 = 935.
-            double position = ((Screen.height / 2) - (adView.Height / 2));
-            adView.Show(position);
+            adView.Show(Screen.height / 2 - adView.Height / 2);
             adView.Y = Screen.height/2 - adView.Height/2;   
             is_fb_bannershow = true;
         }
